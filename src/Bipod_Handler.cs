@@ -1,0 +1,55 @@
+using UnityEngine;
+
+/// <summary>
+/// Two toggle buttons sharing one key: each press flips its own local state and writes the matching
+/// code for the checker.
+/// </summary>
+public class Bipod_Handler : MonoBehaviour
+{
+    int i;
+    int z;
+    // Use this for initialization
+    void Start ()
+    {
+	}
+    /// <summary>
+    /// First press writes 1 (show first bipod), the next writes 2 (hide), and so on.
+    /// </summary>
+    public void bstatus()
+    {
+            switch (i)
+            {
+                case 0:
+                    i = 1;
+                    PlayerPrefs.SetInt("bipodstatus", 1);
+                    break;
+                case 1:
+                    i = 0;
+                    PlayerPrefs.SetInt("bipodstatus", 2);
+                    break;
+            }
+    }
+
+    /// <summary>
+    /// Same toggle for the second bipod using codes 3 and 4.
+    /// </summary>
+    public void bstatus2 ()
+    {
+            switch (z)
+            {
+                case 0:
+                    z = 1;
+                    PlayerPrefs.SetInt("bipodstatus", 3);
+                    break;
+                case 1:
+                    z = 0;
+                    PlayerPrefs.SetInt("bipodstatus", 4);
+                    break;
+            }
+        
+    }
+    void Update()
+    {
+        
+    }
+}

@@ -1,0 +1,29 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class SetEnemy : MonoBehaviour
+{
+    /* attached to plus and mins buttons of each level in the menu*/
+    public Text numberOfEnemies;
+
+    public int number;
+    public void onPressPlus()
+    {
+        // Parse throws if the label does not hold a plain integer.
+        number = System.Int32.Parse(numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text);
+        number = number + 1;
+        numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text = number.ToString();
+    }
+
+    public void onPressMinus()
+    {
+        number = System.Int32.Parse(numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text);
+        // The count never drops below zero.
+        if (number > 0)
+        {
+            number = number - 1;
+            numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text = number.ToString();
+        }
+    }
+
+}

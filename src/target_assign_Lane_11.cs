@@ -1,0 +1,65 @@
+using UnityEngine;
+
+public class target_assign_Lane_11 : MonoBehaviour
+{
+    public GameObject Spotlight;
+    public GameObject Rcamera;
+    public GameObject Rtriggers;
+    public GameObject TScreenOn;
+    public GameObject TScreenOff;
+    public GameObject RScreenOn;
+    public GameObject RScreenOff;
+    public GameObject bipod1;
+
+    // Start is called before the first frame update
+    void Start()
+    {
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+    }
+
+    /// <summary>
+    /// Entering lane 11 turns on its light, triggers, camera, both screens and bipod, and saves 11
+    /// as the chosen lane.
+    /// </summary>
+    void OnTriggerEnter(Collider other)
+    {
+        if (other.tag == "PlayerRig")
+        {
+            Spotlight.active = true;
+            Rtriggers.active = true;
+            Rcamera.active = true;
+            // Each screen is an On/Off object pair that must always be switched together so
+            // exactly one shows.
+            TScreenOn.active = true;
+            TScreenOff.active = false;
+            RScreenOn.active = true;
+            RScreenOff.active = false;
+            bipod1.active = true;
+            PlayerPrefs.SetInt("rangelanetarget", 11);
+
+        }
+    }
+    /// <summary>
+    /// Exit restores the off state but keeps rangelanetarget at 11 until another lane is entered.
+    /// </summary>
+    void OnTriggerExit(Collider other)
+    {
+        if (other.tag == "PlayerRig")
+        {
+            Spotlight.active = false;
+            Rtriggers.active = false;
+            Rcamera.active = false;
+            TScreenOn.active = false;
+            TScreenOff.active = true;
+            RScreenOn.active = false;
+            RScreenOff.active = true;
+            bipod1.active = false;
+        }
+    }
+}
