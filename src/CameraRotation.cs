@@ -6,6 +6,7 @@ public partial class CameraRotation : MonoBehaviour
 	[SerializeField]	private float speed=1;
 
 	private float xx, yy;
+	private Vector3 mousePosFirst, latest;
     // Start is called before the first frame update
     void Start()
     {

@@ -17,6 +17,7 @@ public partial class EnemySpawner : MonoBehaviour
     private List<Transform> pointsAvailable = new List<Transform>();//spwaner points for the target
 
     private float heightCheck;//targets above that height will be killed
+    private Vector2 responseTime;//time a standing target waits before it shoots
     private GameObject currentObj;//sample object that is to be spawned
 
     private Transform spawnPointParent;

@@ -44,6 +44,8 @@ public partial class LevelManager : MonoBehaviour
     [Header("Stand Up Time: time taken by the target to stand up from the ground Postion")]
     public float standUpTime = 0.5f;
     public float damageByEnemy;
+    [Header("Response Time: seconds, from x to y, a standing target waits before it shoots")]
+    public Vector2 responseTime;
     [Header("Number of targets thta can be active at a time")]
     public int activeTargets = 2;
 
@@ -54,6 +56,7 @@ public partial class LevelManager : MonoBehaviour
     private float standUpTimeSend;
     private float damageByEnemySend;
     private float timeInterwalSend;
+    private Vector2 responseTimeSend;
 
     private void Awake()
     {

@@ -15,6 +15,7 @@ public partial class TexasStar : MonoBehaviour
     [SerializeField] private Transform demoPlate;
     public List<GameObject> currentPlates = new List<GameObject>();
     private Rigidbody rgbd;
+    private Vector3 localRotation;
 
     private void Start()
     {
