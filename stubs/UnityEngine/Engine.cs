@@ -58,6 +58,9 @@ namespace UnityEngine
             return go;
         }
 
+        /// <summary>Host hook: the live scene objects.</summary>
+        public static GameObject[] SceneObjects() { return objects.ToArray(); }
+
         /// <summary>Runs frames for the given game time.</summary>
         public static void Run(float seconds, float dt = 0.02f)
         {
@@ -267,7 +270,7 @@ namespace UnityEngine
         // [Serializable] classes start empty rather than null.
         internal static void FillSerialized(Component c)
         {
-            foreach (var f in SerializedFields(c.GetType()))
+            foreach (var f in SerializedFields(c.GetType(), false))
             {
                 if (f.GetValue(c) != null) continue;
                 Type t = f.FieldType;
@@ -281,11 +284,11 @@ namespace UnityEngine
             }
         }
 
-        static IEnumerable<FieldInfo> SerializedFields(Type type)
+        static IEnumerable<FieldInfo> SerializedFields(Type type, bool engineState)
         {
             for (var t = type; t != null && t != typeof(Component) && t != typeof(Behaviour) && t != typeof(MonoBehaviour); t = t.BaseType)
                 foreach (var f in t.GetFields(Reflect.All))
-                    if (!f.IsStatic && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField)) || t.Assembly == typeof(Engine).Assembly))
+                    if (!f.IsStatic && !f.IsDefined(typeof(NonSerializedAttribute)) && !f.IsInitOnly && (f.IsPublic || f.IsDefined(typeof(SerializeField)) || engineState && t.Assembly == typeof(Engine).Assembly))
                         yield return f;
         }
 
@@ -298,7 +301,7 @@ namespace UnityEngine
             copy.name = source.name + "(Clone)";
             foreach (var pair in map.ToList())
                 if (pair.Key is Component from && !(from is Transform))
-                    foreach (var f in SerializedFields(from.GetType()))
+                    foreach (var f in SerializedFields(from.GetType(), true))
                         f.SetValue(pair.Value, Remap(f.GetValue(from), map));
             if (parent != null) copy.transform.SetParent(parent, false);
             if (position.HasValue) copy.transform.position = position.Value;
