@@ -850,7 +850,9 @@ public class Target_Hit_handler : MonoBehaviour
         // The loop stops before zero is drawn, so the final reading is set here by hand.
         timeremain_red.text = "00:00";
 
-        // Power 2 is sent to every target in the list, even those not currently raised.
+        // Ends the pop-up loop, then sends Power 2 to every target in the list, even those not
+        // currently raised.
+        loophold = 0;
         foreach (var g in activetargets)
         {
             g.BroadcastMessage("Power", 2);
@@ -1097,11 +1099,12 @@ public class Target_Hit_handler : MonoBehaviour
     }
 
     /// <summary>
-    /// Both coroutines start together. The pop-up loop never ends by itself, and the timer's end
-    /// only sends Power 2 to the targets.
+    /// Both coroutines start together. The pop-up loop runs until the timer's end switches it off
+    /// and sends Power 2 to the targets.
     /// </summary>
     public void begin_targets()
     {
+        loophold = 1;
 
         StartCoroutine(activatetargets());
         // The pointer is hidden only when no other holder keeps the lock raised, meaning the count
