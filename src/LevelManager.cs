@@ -146,7 +146,7 @@ public partial class LevelManager : MonoBehaviour
         resultsc.active = true;                                   //after level is finished, hud gets disabled and menu gets enabled to display score and navigate to different scene
         alldone.Invoke();
         hud.active = false;
-        StopCoroutine("_startCurrentLevel");
+        EnemySpawner.ins.StopCoroutine("_spawnEnemy");
         AT_load.ins.lplock++;
         laserpointer.active = true;
         mcanvas.active = true;
