@@ -36,6 +36,12 @@ public abstract class EngineTest : IDisposable
         return component;
     }
 
+    /// <summary>A [SerializeField] private field, as the inspector sets it.</summary>
+    protected static void Inspector(object component, string field, object value)
+    {
+        component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(component, value);
+    }
+
     protected static T Make<T>(string name = null) where T : Component { return Wire(Host.Make(name ?? typeof(T).Name).AddComponent<T>()); }
 
     protected static GameObject[] All(string name) { return Array.FindAll(Engine.SceneObjects(), go => go.name == name); }
