@@ -43,7 +43,7 @@ public static class Host
 
     public static void RemoveDeviceFiles()
     {
-        foreach (var path in written) File.Delete(path);
+        foreach (var path in written) if (File.Exists(path)) File.Delete(path);
         written.Clear();
     }
 
