@@ -134,9 +134,9 @@ public partial class EnemySpawner : MonoBehaviour
             // respawn delay.
             if (ingameActive < targetActive && pointsAvailable.Count > 2)
             {
-                // Random.Range with int arguments excludes the upper bound, so the last point in
-                // pointsAvailable is never picked here; with 4 points only indices 0..2 come out.
-                int num = Random.Range(0, pointsAvailable.Count - 1);/* assigning a random point for the target to spawn*/
+                // Random.Range with int arguments excludes the upper bound, so any point in
+                // pointsAvailable can be picked; with 4 points indices 0..3 come out.
+                int num = Random.Range(0, pointsAvailable.Count);/* assigning a random point for the target to spawn*/
                 // Throws if no target type was selected in addtargs, since sampleTragetList is
                 // then empty.
                 currentObj = sampleTragetList[Random.Range(0, sampleTragetList.Count)];/* selecting a random enemy to spawn*/

@@ -136,9 +136,9 @@ public partial class LevelManager : MonoBehaviour
         // Delay between spawn attempts is the scaled interval plus the scaled stand-up time, e.g.
         // 5 + 0.5 = 5.5 seconds at level 1.
         float respawnTimeCalculate = timeInterwalSend + standUpTimeSend;
-        // The spawner receives responseTime, standUpTime and damageByEnemy unscaled; only the
-        // respawn delay carries the scaled values.
-        EnemySpawner.ins.intialSetup(levelCurent.numberOfEnemy, responseTime, standUpTime, damageByEnemy, respawnTimeCalculate, activeTargets, heightCheck);
+        // The spawner receives the scaled response time, stand-up time and damage, and the scaled
+        // respawn delay.
+        EnemySpawner.ins.intialSetup(levelCurent.numberOfEnemy, responseTimeSend, standUpTimeSend, damageByEnemySend, respawnTimeCalculate, activeTargets, heightCheck);
     }
 
     public void death()

@@ -123,6 +123,36 @@ public class PopUpGameTests : EngineTest
     }
 
     [Fact]
+    public void EachLevelIsHarderThanTheLast()
+    {
+        Game("{\"levelNum\":[1,2],\"enemyPlayers\":[1,1]}", 0.2f, 0.3f, 20);
+        Engine.Run(6f);
+        Assert.Equal("HEALTH: 80", player.textDamage.text);
+        Engine.Run(6f);
+        Assert.Equal("HEALTH: 58", player.textDamage.text);
+    }
+
+    [Fact]
+    public void TargetsRiseAtAnyFreePoint()
+    {
+        var used = new System.Collections.Generic.HashSet<string>();
+        for (int seed = 1; seed <= 20; seed++)
+        {
+            Engine.Reset();
+            Random.InitState(seed);
+            PlayerPrefs.SetInt("rt_select_2", 1);
+            spawner = Make<EnemySpawner>();
+            spawner.Front_facing_targets = spawner.transform;
+            for (int i = 0; i < 3; i++) Host.Make("Point " + i, spawner.gameObject);
+            spawner.tselect2 = TargetPrefab("Pop Up");
+            spawner.BeginNow();
+            spawner.intialSetup(1, new Vector2(9, 9), 0.1f, 0, 1, 1, 5);
+            used.Add(Live()[0].transform.parent.name);
+        }
+        Assert.Equal(3, used.Count);
+    }
+
+    [Fact]
     public void TheMenuAddsRemovesAndFillsLevels()
     {
         GameObject item = new GameObject("Level Item");
