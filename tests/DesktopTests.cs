@@ -6,9 +6,7 @@ public class DesktopTests : EngineTest
     [Fact]
     public void AMouseShotSoundsPushesAndDamagesWhatItHits()
     {
-        var audio = Make<AudioManager>();
-        audio.audioTemp = Engine.MakePrefab(new GameObject("Audio Temp"));
-        audio.audioTemp.AddComponent<AudioSource>();
+        var audio = Sounds();
         GameObject gun = Host.Make("Gun");
         gun.transform.position = new Vector3(0, 1, 0);
         var shooter = gun.AddComponent<force>();
@@ -38,8 +36,7 @@ public class DesktopTests : EngineTest
     [Fact]
     public void WithoutAllTimeTheMouseDoesNotShoot()
     {
-        var audio = Make<AudioManager>();
-        audio.audioTemp = Engine.MakePrefab(new GameObject("Audio Temp"));
+        var audio = Sounds();
         Host.Make("Gun").AddComponent<force>();
         Engine.Step();
         Input.SetMouseButton(0, true);

@@ -42,6 +42,15 @@ public abstract class EngineTest : IDisposable
         component.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(component, value);
     }
 
+    /// <summary>The sound manager with its one-shot template, as the loader scene holds it.</summary>
+    protected static AudioManager Sounds()
+    {
+        var manager = Make<AudioManager>();
+        manager.audioTemp = Engine.MakePrefab(new GameObject("Audio Temp"));
+        manager.audioTemp.AddComponent<AudioSource>();
+        return manager;
+    }
+
     protected static T Make<T>(string name = null) where T : Component { return Wire(Host.Make(name ?? typeof(T).Name).AddComponent<T>()); }
 
     protected static GameObject[] All(string name) { return Array.FindAll(Engine.SceneObjects(), go => go.name == name); }

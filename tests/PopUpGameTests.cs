@@ -152,23 +152,28 @@ public class PopUpGameTests : EngineTest
         Assert.Equal(3, used.Count);
     }
 
-    [Fact]
-    public void TheMenuAddsRemovesAndFillsLevels()
+    /// <summary>The level menu, its item prefab holding the parts the scripts look up by name.</summary>
+    static MenuController Menu()
     {
         GameObject item = new GameObject("Level Item");
-        var minus = item.AddComponent<OnMinusDestroy>();
-        minus.menuItemParent = item;
+        item.AddComponent<OnMinusDestroy>().menuItemParent = item;
         Host.Make("Top", item);
         Host.Make("Bottom", item).transform.localPosition = new Vector3(0, -80, 0);
         Host.Make("Number", Host.Make("Level", item)).AddComponent<Text>();
         var enemies = Host.Make("Enemy Text ", Host.Make("Enemy", Host.Make("Enemy", item))).AddComponent<Text>();
         enemies.text = "3";
-        var plus = item.AddComponent<SetEnemy>();
-        plus.numberOfEnemies = enemies;
+        item.AddComponent<SetEnemy>().numberOfEnemies = enemies;
         Make<AT_load>().prewarm = true;
         var menu = Make<MenuController>();
         menu.menuItemPrefab = Engine.MakePrefab(item);
         menu.menuItemParent.gameObject.AddComponent<RectTransform>();
+        return menu;
+    }
+
+    [Fact]
+    public void TheMenuAddsRemovesAndFillsLevels()
+    {
+        MenuController menu = Menu();
         Engine.Run(1.1f);
         Assert.Equal(1, AT_load.ins.lplock);
         Assert.True(menu.Lpointer.activeSelf);
@@ -202,15 +207,7 @@ public class PopUpGameTests : EngineTest
     [Fact]
     public void CountsStayWithinTheirRules()
     {
-        GameObject item = new GameObject("Level Item");
-        var minus = item.AddComponent<OnMinusDestroy>();
-        minus.menuItemParent = item;
-        Host.Make("Top", item);
-        Host.Make("Bottom", item);
-        Make<AT_load>().prewarm = true;
-        var menu = Make<MenuController>();
-        menu.menuItemPrefab = Engine.MakePrefab(item);
-        menu.menuItemParent.gameObject.AddComponent<RectTransform>();
+        MenuController menu = Menu();
         Engine.Step();
         menu.menuItemList[0].GetComponent<OnMinusDestroy>().onMinus();
         Assert.Single(menu.menuItemList);

@@ -5,9 +5,7 @@ public class SoundTests : EngineTest
 {
     AudioManager Manager()
     {
-        var manager = Make<AudioManager>();
-        manager.audioTemp = Engine.MakePrefab(new GameObject("Audio Temp"));
-        manager.audioTemp.AddComponent<AudioSource>();
+        var manager = Sounds();
         Engine.Step();
         return manager;
     }
