@@ -132,12 +132,15 @@ namespace UnityEngine
             }
         }
 
+        static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
+
         internal static MethodInfo FindMethod(Type type, string name, int parameters)
         {
-            for (var t = type; t != null && t != typeof(Component); t = t.BaseType)
+            if (methods.TryGetValue((type, name, parameters), out MethodInfo found)) return found;
+            for (var t = type; t != null && t != typeof(Component) && found == null; t = t.BaseType)
                 foreach (var m in t.GetMethods(Reflect.All))
-                    if (m.Name == name && m.GetParameters().Length == parameters) return m;
-            return null;
+                    if (m.Name == name && m.GetParameters().Length == parameters) { found = m; break; }
+            return methods[(type, name, parameters)] = found;
         }
 
         static void Call(Component c, string name)
