@@ -22,6 +22,7 @@ public static class Program
 
     static void Play()
     {
+        Console.WriteLine("The session begins behind the entitlement check, which the licence stand-in always refuses.");
         // The loader scene: the persistent loaders and the sound manager.
         GameObject loaders = Host.Make("Loaders");
         AT_load atLoad = loaders.AddComponent<AT_load>();

@@ -152,6 +152,28 @@ public class PopUpGameTests : EngineTest
         Assert.Equal(3, used.Count);
     }
 
+    [Fact]
+    public void ATargetRaisedAboveTheHeightCheckGoesDown()
+    {
+        PlayerPrefs.SetInt("rt_select_2", 1);
+        spawner = Make<EnemySpawner>();
+        spawner.Front_facing_targets = spawner.transform;
+        for (int i = 0; i < 3; i++) Host.Make("Point " + i, spawner.gameObject);
+        spawner.tselect2 = TargetPrefab("Pop Up");
+        spawner.BeginNow();
+        spawner.intialSetup(2, new Vector2(9, 9), 0.1f, 0, 0.5f, 1, 0.5f);
+        Engine.Run(0.3f);
+        GameObject target = Live()[0];
+        target.transform.localPosition = new Vector3(0, 0.4f, 0);
+        Engine.Step();
+        Assert.True(target);
+        target.transform.localPosition = new Vector3(0, 0.6f, 0);
+        Engine.Step();
+        Assert.False(target);
+        Engine.Run(0.6f);
+        Assert.Single(Live());
+    }
+
     /// <summary>The level menu, its item prefab holding the parts the scripts look up by name.</summary>
     static MenuController Menu()
     {
