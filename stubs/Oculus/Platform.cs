@@ -32,8 +32,6 @@ namespace Oculus.Platform
         internal static readonly List<Action> pending = new List<Action>();
         internal Func<Message> answer;
         Action<Message> callback;
-        public Request() { }
-        public Request(ulong requestID) { answer = () => new Message(); }
         public Request OnComplete(Action<Message> onComplete)
         {
             callback = onComplete;

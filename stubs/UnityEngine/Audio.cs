@@ -21,8 +21,6 @@ namespace UnityEngine
         public bool mute;
         public bool playOnAwake = true;
         long playingUntil = -1;
-        /// <summary>Host hook: how many times Play or PlayOneShot started a clip.</summary>
-        public int playCount;
 
         public bool isPlaying { get { return playingUntil != -1 && (playingUntil == long.MaxValue || Engine.now < playingUntil); } }
         public void Play() { Start(clip, loop); }
@@ -31,7 +29,6 @@ namespace UnityEngine
         void Start(AudioClip played, bool looping)
         {
             if (!played) return;
-            playCount++;
             playingUntil = looping ? long.MaxValue : Engine.now + Engine.Ticks(played.length);
         }
     }

@@ -140,7 +140,6 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public Component GetComponent(Type type) { return gameObject.GetComponent(type); }
         public T GetComponentInParent<T>()
         {
             for (var t = transform; t != null; t = t.parent)
@@ -182,7 +181,6 @@ namespace UnityEngine
             get { return enabledFlag; }
             set { if (enabledFlag == value) return; enabledFlag = value; Engine.Refresh(gameObject, this); }
         }
-        public bool isActiveAndEnabled { get { return enabledFlag && gameObject.activeInHierarchy; } }
     }
 
     public class MonoBehaviour : Behaviour
@@ -196,7 +194,6 @@ namespace UnityEngine
         public void StopCoroutine(string methodName) { Engine.StopCoroutines(c => c.owner == this && c.methodName == methodName); }
         public void StopCoroutine(IEnumerator routine) { Engine.StopCoroutines(c => c.owner == this && c.routine == routine); }
         public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(c => c == routine); }
-        public void StopAllCoroutines() { Engine.StopCoroutines(c => c.owner == this); }
         public void Invoke(string methodName, float time) { Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, due = Engine.now + Engine.Ticks(time), interval = -1 }); }
         public void InvokeRepeating(string methodName, float time, float repeatRate) { Engine.invokes.Add(new Engine.Pending { owner = this, method = methodName, due = Engine.now + Engine.Ticks(time), interval = Engine.Ticks(repeatRate) }); }
         public static void print(object message) { Debug.Log(message); }
@@ -222,7 +219,7 @@ namespace UnityEngine
         internal Func<bool> waitUntil;
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal Transform parentT;
         internal readonly List<Transform> children = new List<Transform>();
@@ -234,7 +231,6 @@ namespace UnityEngine
         public Transform root { get { return parentT == null ? this : parentT.root; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return new List<Transform>(children).GetEnumerator(); }
 
         public Vector3 lossyScale { get { return parentT == null ? localScale : Vector3.Scale(parentT.lossyScale, localScale); } }
         public Vector3 position
