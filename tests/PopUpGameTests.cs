@@ -132,6 +132,17 @@ public class PopUpGameTests : EngineTest
         Assert.Equal("HEALTH: 58", player.textDamage.text);
     }
 
+    /// <summary>A spawner with three front points and one target type chosen.</summary>
+    void ThreePointSpawner()
+    {
+        PlayerPrefs.SetInt("rt_select_2", 1);
+        spawner = Make<EnemySpawner>();
+        spawner.Front_facing_targets = spawner.transform;
+        for (int i = 0; i < 3; i++) Host.Make("Point " + i, spawner.gameObject);
+        spawner.tselect2 = TargetPrefab("Pop Up");
+        spawner.BeginNow();
+    }
+
     [Fact]
     public void TargetsRiseAtAnyFreePoint()
     {
@@ -140,12 +151,7 @@ public class PopUpGameTests : EngineTest
         {
             Engine.Reset();
             Random.InitState(seed);
-            PlayerPrefs.SetInt("rt_select_2", 1);
-            spawner = Make<EnemySpawner>();
-            spawner.Front_facing_targets = spawner.transform;
-            for (int i = 0; i < 3; i++) Host.Make("Point " + i, spawner.gameObject);
-            spawner.tselect2 = TargetPrefab("Pop Up");
-            spawner.BeginNow();
+            ThreePointSpawner();
             spawner.intialSetup(1, new Vector2(9, 9), 0.1f, 0, 1, 1, 5);
             used.Add(Live()[0].transform.parent.name);
         }
@@ -155,12 +161,7 @@ public class PopUpGameTests : EngineTest
     [Fact]
     public void ATargetRaisedAboveTheHeightCheckGoesDown()
     {
-        PlayerPrefs.SetInt("rt_select_2", 1);
-        spawner = Make<EnemySpawner>();
-        spawner.Front_facing_targets = spawner.transform;
-        for (int i = 0; i < 3; i++) Host.Make("Point " + i, spawner.gameObject);
-        spawner.tselect2 = TargetPrefab("Pop Up");
-        spawner.BeginNow();
+        ThreePointSpawner();
         spawner.intialSetup(2, new Vector2(9, 9), 0.1f, 0, 0.5f, 1, 0.5f);
         Engine.Run(0.3f);
         GameObject target = Live()[0];

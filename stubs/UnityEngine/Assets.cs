@@ -141,11 +141,10 @@ namespace UnityEngine
 
     public class Sprite : Object
     {
-        public Texture2D texture { get; private set; }
         public Rect rect { get; private set; }
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot, float pixelsPerUnit)
         {
-            return new Sprite { texture = texture, rect = rect, name = texture.name };
+            return new Sprite { rect = rect, name = texture.name };
         }
     }
 
@@ -190,7 +189,6 @@ namespace UnityEngine.SceneManagement
     public struct Scene
     {
         public string name { get; internal set; }
-        public int buildIndex { get; internal set; }
     }
 
     /// <summary>A load destroys every root object that DontDestroyOnLoad did not keep, then tells sceneLoaded.</summary>
@@ -207,8 +205,8 @@ namespace UnityEngine.SceneManagement
         public static AsyncOperation LoadSceneAsync(int sceneBuildIndex) { return Async(Named(sceneBuildIndex)); }
         public static AsyncOperation LoadSceneAsync(string sceneName) { return Async(Indexed(sceneName)); }
 
-        static Scene Named(int index) { return new Scene { buildIndex = index, name = index < buildScenes.Count ? buildScenes[index] : "Scene " + index }; }
-        static Scene Indexed(string name) { return new Scene { name = name, buildIndex = buildScenes.IndexOf(name) }; }
+        static Scene Named(int index) { return new Scene { name = index < buildScenes.Count ? buildScenes[index] : "Scene " + index }; }
+        static Scene Indexed(string name) { return new Scene { name = name }; }
 
         static AsyncOperation Async(Scene scene)
         {
@@ -233,7 +231,7 @@ namespace UnityEngine.SceneManagement
             sceneLoaded?.Invoke(scene, LoadSceneMode.Single);
         }
 
-        internal static void Reset() { active = new Scene { name = "", buildIndex = 0 }; sceneLoaded = null; buildScenes = new List<string>(); }
+        internal static void Reset() { active = new Scene { name = "" }; sceneLoaded = null; buildScenes = new List<string>(); }
     }
 }
 

@@ -103,8 +103,6 @@ namespace UnityEngine
             foreach (var c in components) if (type.IsInstanceOfType(c) && !c.destroyed) return c;
             return null;
         }
-        public T GetComponentInParent<T>() { return transform.GetComponentInParent<T>(); }
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return transform.GetComponentsInChildren<T>(includeInactive); }
 
         public void SendMessage(string methodName, object value = null, SendMessageOptions options = SendMessageOptions.RequireReceiver) { Engine.Send(new[] { this }, methodName, value, options); }
         public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
