@@ -147,6 +147,7 @@ public partial class LevelManager : MonoBehaviour
         alldone.Invoke();
         hud.active = false;
         EnemySpawner.ins.StopCoroutine("_spawnEnemy");
+        StopCoroutine("_loadNextLevel");
         AT_load.ins.lplock++;
         laserpointer.active = true;
         mcanvas.active = true;

@@ -104,10 +104,12 @@ public class PopUpGameTests : EngineTest
         Assert.Empty(Live());
     }
 
-    [Fact]
-    public void UnshotTargetsHurtThePlayerAndDeathEndsTheGameEarly()
+    [Theory]
+    [InlineData("[6,6]")] // killed while the level still has targets to raise
+    [InlineData("[2,6]")] // killed by the level's last target, as the next level is on its way
+    public void UnshotTargetsHurtThePlayerAndDeathEndsTheGameEarly(string enemies)
     {
-        Game("{\"levelNum\":[1,2],\"enemyPlayers\":[6,6]}", 0.2f, 0.3f, 60);
+        Game("{\"levelNum\":[1,2],\"enemyPlayers\":" + enemies + "}", 0.2f, 0.3f, 60);
         Engine.Run(5.1f);
         Engine.Run(0.9f);
         Assert.Equal("HEALTH: 40", player.textDamage.text);
@@ -119,7 +121,7 @@ public class PopUpGameTests : EngineTest
         Engine.Run(10f);
         Assert.Empty(Live());
         Assert.Equal(1, done);
-        Assert.Equal(0, levelUps);
+        Assert.Equal("LEVEL: 1 OF 2", levels.levelshow.text);
     }
 
     [Fact]
