@@ -1081,8 +1081,9 @@ public class Target_Hit_handler : MonoBehaviour
                 targ.BroadcastMessage("Settime", targettime);
 
                 // Spaces out the targets rising within a round. For example 2 targets take 0.4
-                // seconds before the round wait begins.
+                // seconds before the round wait begins. A clock that ended meanwhile ends the round.
                 yield return new WaitForSeconds(0.2f);
+                if (loophold == 0) { break; }
 
                 targ.BroadcastMessage("Power", 1);
 

@@ -77,6 +77,28 @@ public class LongRangeTests : EngineTest
     }
 
     [Fact]
+    public void ARoundUnderWayRaisesNoTargetOnceTheClockHasRunOut()
+    {
+        Session();
+        Target(handler.L1targets50);
+        handler.ch75();
+        handler.ch100();
+        handler.use_lane_2();
+        handler.rtime_decrease();
+        handler.rtime_decrease();
+        for (int i = 0; i < 3; i++) handler.targettime_decrease();
+        handler.activetargets_increase();
+        handler.begin_targets();
+        // Rounds of three picks 0.2 s apart and a 3 + 1 s wait: the round from 59.8 s is still
+        // picking when the clock ends at 60 s.
+        Engine.Run(60.1f);
+        Assert.Equal("00:00", handler.timeremain_red.text);
+        int raisedBySessionEnd = raised;
+        Engine.Run(1f);
+        Assert.Equal(raisedBySessionEnd, raised);
+    }
+
+    [Fact]
     public void SettingsStayInTheirBounds()
     {
         Session();
