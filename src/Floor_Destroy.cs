@@ -29,9 +29,9 @@ public class Floor_Destroy : MonoBehaviour
         if (other.tag == "floor")
         {
             dlock = 0;
-            // Every floor contact starts a new timer; an earlier timer still runs and can destroy
-            // the gun too.
-            StartCoroutine(Destroycrap());
+            // Every floor contact starts a new timer and ends the one an earlier contact started.
+            StopCoroutine("Destroycrap");
+            StartCoroutine("Destroycrap");
         }
     }
 

@@ -109,16 +109,26 @@ public class SmallJobTests : EngineTest
         kept.gun = kept.gameObject;
         var left = Make<Floor_Destroy>("Left Gun");
         left.gun = left.gameObject;
+        var dropped = Make<Floor_Destroy>("Dropped Twice");
+        dropped.gun = dropped.gameObject;
         Collider floor = Host.Body("Floor", "floor");
         Engine.Step();
         Host.Enter(kept, Host.Body("Table", "tabletop"));
         Host.Enter(kept, floor);
         Host.Enter(left, floor);
-        Engine.Run(5f);
+        Host.Enter(dropped, floor);
+        Engine.Run(3f);
+        Host.Exit(dropped, floor);
+        Engine.Run(2f);
         Host.Exit(kept, floor);
-        Engine.Run(5.1f);
+        Engine.Run(1.1f);
+        Host.Enter(dropped, floor);
+        Engine.Run(4f);
         Assert.True(kept.gameObject);
         Assert.False(left.gameObject);
+        Assert.True(dropped.gameObject);
+        Engine.Run(6.1f);
+        Assert.False(dropped.gameObject);
     }
 
     [Fact]
