@@ -11,6 +11,7 @@ public class PlayerMenuTests : EngineTest
         Make<AT_load>().prewarm = true;
         CurvedUIInputModule.Instance.RightController = Host.Make("Right Controller").transform;
         var selector = Make<Gun_Selector>();
+        Inspector(selector, "m_handedness", OVRInput.Controller.RTouch);
         selector.MenuObject = Host.Make("Player Menu", null, "canvasclone");
         selector.MenuObject.SetActive(false);
         return selector;

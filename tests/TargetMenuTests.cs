@@ -26,6 +26,7 @@ public class TargetMenuTests : EngineTest
         Make<AT_load>().prewarm = true;
         CurvedUIInputModule.Instance.LeftController = Host.Make("Left Controller").transform;
         var handler = Make<Target_change_handler>();
+        Inspector(handler, "m_handedness", OVRInput.Controller.LTouch);
         handler.MenuObject = MenuTemplate("Target Menu");
         handler.targetholder2 = Paper("Lane 2 Paper");
         handler.menuPos2.position = new Vector3(2, 1, 1);
@@ -67,6 +68,7 @@ public class TargetMenuTests : EngineTest
     public void LeftStickMovesReleaseTheSlideAndSwitchFireModeAndOutdoorsNoMenuOpens()
     {
         var handler = Make<Target_change_handler>();
+        Inspector(handler, "m_handedness", OVRInput.Controller.LTouch);
         handler.MenuObject = MenuTemplate("Target Menu");
         handler.Outdoor_Range = true;
         int slides = 0, modes = 0;

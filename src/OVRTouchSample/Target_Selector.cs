@@ -9,7 +9,7 @@ namespace OVRTouchSample
     /// </summary>
     public class Target_Selector : MonoBehaviour
     {
-        private OVRInput.Controller m_handedness;
+        private OVRInput.Controller m_handedness = OVRInput.Controller.LTouch;
 
 
         public Transform menuPos;

@@ -17,7 +17,7 @@ namespace OVRTouchSample
         //    *        *  *  *       *
         //    *****    **************  **         
 
-        private OVRInput.Controller m_handedness;
+        private OVRInput.Controller m_handedness = OVRInput.Controller.RTouch;
 
         public UnityEvent armory_menu_spawn;
  

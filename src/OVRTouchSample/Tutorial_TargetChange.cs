@@ -17,7 +17,7 @@ namespace OVRTouchSample
         //    *        *  *  *       *
         //    *****    **************  **         
 
-        private OVRInput.Controller m_handedness;
+        private OVRInput.Controller m_handedness = OVRInput.Controller.LTouch;
 
         public UnityEvent target_menu_spawn;
  

@@ -3,7 +3,10 @@
 using System.Collections.Generic;
 using UnityEngine;
 
-/// <summary>GetDown and GetUp are true for the one frame after the host presses or releases a button.</summary>
+/// <summary>
+/// GetDown and GetUp are true for the one frame after the host presses or releases a button, for a
+/// controller mask that holds the button's hand (Active holds both, None neither).
+/// </summary>
 public static class OVRInput
 {
     public enum Controller { None = 0, LTouch = 1, RTouch = 2, Touch = 3, Active = int.MinValue }
@@ -16,8 +19,13 @@ public static class OVRInput
     /// <summary>Host hook: lets a button go.</summary>
     public static void Release(RawButton button) { held.Remove(button); }
 
-    public static bool GetDown(RawButton button, Controller controller = Controller.Active) { return down.Contains(button); }
-    public static bool GetUp(RawButton button, Controller controller = Controller.Active) { return up.Contains(button); }
+    public static bool GetDown(RawButton button, Controller controller = Controller.Active) { return down.Contains(button) && Holds(controller, button); }
+    public static bool GetUp(RawButton button, Controller controller = Controller.Active) { return up.Contains(button) && Holds(controller, button); }
+
+    static bool Holds(Controller controller, RawButton button)
+    {
+        return controller == Controller.Active || (controller & (button.ToString()[0] == 'L' ? Controller.LTouch : Controller.RTouch)) != 0;
+    }
 
     internal static void BeginFrame()
     {
