@@ -1725,7 +1725,7 @@ public class Armory_Control : MonoBehaviour
 	public void HG5_AmmoB_spawn()
     {
         assetitem = Spawnlocationa;
-		StartCoroutine(fetchit("Ammo_Rack_.22 mm"));
+		StartCoroutine(fetchit("Ammo_Rack_.22_mm"));
 	}
 
 	public void HG6_Gun_spawn()

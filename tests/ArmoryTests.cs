@@ -7,7 +7,7 @@ public class ArmoryTests : EngineTest
     {
         if (withBundles)
         {
-            Host.WriteDeviceFile("/main.22.", "prefab WPN_M16 Gun_register\nprefab WPN_M16_magazine Mag_register\nprefab 4x_Scope2 Scope_Register\n");
+            Host.WriteDeviceFile("/main.22.", "prefab WPN_M16 Gun_register\nprefab WPN_M16_magazine Mag_register\nprefab 4x_Scope2 Scope_Register\nprefab Ammo_Rack_.22_mm\n");
             Host.WriteDeviceFile("/main.21.", "material f3\n");
         }
         var load = Make<AT_load>();
@@ -28,11 +28,13 @@ public class ArmoryTests : EngineTest
         for (int i = 0; i < 3; i++) { armory.MG1_Gun_spawn(); Engine.Step(); }
         for (int i = 0; i < 4; i++) { armory.MG1_Mag_spawn(); Engine.Step(); }
         for (int i = 0; i < 2; i++) { armory.scope1_spawn(); Engine.Step(); }
+        armory.HG5_AmmoB_spawn();
         Engine.Run(0.2f);
 
         Assert.Equal(2, All("WPN_M16(Clone)").Length);
         Assert.Equal(3, All("WPN_M16_magazine(Clone)").Length);
         Assert.Single(All("4x_Scope2(Clone)"));
+        Assert.Single(All("Ammo_Rack_.22_mm(Clone)"));
         Assert.Equal(armory.drop3_spot1gun.position, All("WPN_M16(Clone)")[0].transform.position);
         Assert.Equal(armory.drop3_spot1mag.position, All("WPN_M16_magazine(Clone)")[0].transform.position);
         Assert.Equal(armory.drop3_spot1attach.position, All("4x_Scope2(Clone)")[0].transform.position);
