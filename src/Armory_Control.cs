@@ -309,6 +309,7 @@ public class Armory_Control : MonoBehaviour
         cmachinegun.active = false;
         cassaultgun.active = false;
         csniperrifle.active = false;
+        cbattlerifle.active = false;
     }
 
     public void m2select()

@@ -30,8 +30,8 @@ public class AvatarMaterialSwitcher : MonoBehaviour
 
     private bool hasFound = false;
 
-    private List<Renderer> renderers;
-    private List<Material> materialsToChange;
+    private List<Renderer> renderers = new List<Renderer>();
+    private List<Material> materialsToChange = new List<Material>();
     private readonly List<string> objectsToFind = new List<string> { "body_renderPart_0", "body_renderPart_1", "body_renderPart_2", "hand_right_renderPart_0", "hand_left_renderPart_0", "controller_left_renderPart_0", "controller_right_renderPart_0" };
 
     /// <summary>

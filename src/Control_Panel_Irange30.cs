@@ -69,7 +69,7 @@ public class Control_Panel_Irange30 : MonoBehaviour
                 break;
             case 15:
                 
-                beepsource.Play(); msource6sec.Play();
+                beepsource.Play(); msource3sec.Play();
                 target_animator.Play("t_retreiver_15-30", 0);
                 PlayerPrefs.SetInt("lastt", 30);
                 break;

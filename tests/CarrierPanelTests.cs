@@ -35,7 +35,7 @@ public class CarrierPanelTests : EngineTest
         Engine.Run(1.05f);
         Host.Enter(to30, finger);
         Assert.Equal("t_retreiver_15-30", to30.target_animator.currentState);
-        Assert.True(to30.msource6sec.isPlaying);
+        Assert.True(to30.msource3sec.isPlaying);
 
         Engine.Run(1.05f);
         Host.Enter(home, finger);
