@@ -98,6 +98,8 @@ public class AudioManager : MonoBehaviour
     }
     public  void playBg()
     {
+        // A fade-out still running would otherwise stop the restarted music.
+        StopCoroutine("_stopBg");
         StartCoroutine("_playBg");
     }
     IEnumerator _playBg()

@@ -54,6 +54,14 @@ public class SoundTests : EngineTest
         Assert.Equal(0f, manager.self.volume);
         Engine.Run(3.5f);
         Assert.Equal(1f, manager.self.volume);
+
+        // Music restarted while a fade-out is still running keeps playing.
+        manager.stopBg();
+        Engine.Run(1f);
+        manager.playBg();
+        Engine.Run(3.5f);
+        Assert.True(manager.self.isPlaying);
+        Assert.Equal(1f, manager.self.volume);
     }
 
     [Fact]
