@@ -121,16 +121,15 @@ public partial class LevelManager : MonoBehaviour
     {
         levelCurent = levels[levelNumber];
 
-        // Each level shrinks the running value by difficultyMultiplyer percent times (level - 1);
-        // with 10 and level 3, 5 becomes 5 - 5*0.1*2 = 4. The shrink compounds, since the previous
-        // result is the base.
-        standUpTimeSend = standUpTimeSend - (standUpTimeSend * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
-        responseTimeSend = responseTimeSend - (responseTimeSend * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
+        // Each level shrinks the first level's value by difficultyMultiplyer percent times
+        // (level - 1); with 10 and level 3, 5 becomes 5 - 5*0.1*2 = 4.
+        standUpTimeSend = standUpTime - (standUpTime * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
+        responseTimeSend = responseTime - (responseTime * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
 
-        // Damage grows by the same compounding rule: 10 at multiplier 10 and level 3 becomes 10 +
-        // 10*0.1*2 = 12.
-        damageByEnemySend = damageByEnemySend + (damageByEnemySend * difficultyMultiplyer * 0.01f) * (currentLevelNumber - 1);
-        timeInterwalSend = timeInterwalSend - (timeInterwalSend * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
+        // Damage grows by the same rule: 10 at multiplier 10 and level 3 becomes 10 + 10*0.1*2 =
+        // 12.
+        damageByEnemySend = damageByEnemy + (damageByEnemy * difficultyMultiplyer * 0.01f) * (currentLevelNumber - 1);
+        timeInterwalSend = timeInterwal - (timeInterwal * difficultyMultiplyer * 0.01f * (currentLevelNumber - 1));
 
  
         // Delay between spawn attempts is the scaled interval plus the scaled stand-up time, e.g.

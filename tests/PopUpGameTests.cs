@@ -127,11 +127,14 @@ public class PopUpGameTests : EngineTest
     [Fact]
     public void EachLevelIsHarderThanTheLast()
     {
-        Game("{\"levelNum\":[1,2],\"enemyPlayers\":[1,1]}", 0.2f, 0.3f, 20);
+        Game("{\"levelNum\":[1,2,3],\"enemyPlayers\":[1,1,1]}", 0.2f, 0.3f, 20);
         Engine.Run(6f);
         Assert.Equal("HEALTH: 80", player.textDamage.text);
         Engine.Run(6f);
         Assert.Equal("HEALTH: 58", player.textDamage.text);
+        // Each level adds 10% of the first level's damage: 24 at level 3.
+        Engine.Run(6f);
+        Assert.Equal("HEALTH: 34", player.textDamage.text);
     }
 
     /// <summary>A spawner with three front points and one target type chosen.</summary>
