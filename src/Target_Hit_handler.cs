@@ -850,9 +850,11 @@ public class Target_Hit_handler : MonoBehaviour
         // The loop stops before zero is drawn, so the final reading is set here by hand.
         timeremain_red.text = "00:00";
 
-        // Ends the pop-up loop, then sends Power 2 to every target in the list, even those not
-        // currently raised.
+        // Ends the pop-up loop, also one still waiting out a round, so it cannot run on into the
+        // next session. Then sends Power 2 to every target in the list, even those not currently
+        // raised.
         loophold = 0;
+        StopCoroutine("activatetargets");
         foreach (var g in activetargets)
         {
             g.BroadcastMessage("Power", 2);
@@ -890,8 +892,8 @@ public class Target_Hit_handler : MonoBehaviour
 
     /// <summary>
     /// Builds the candidate list, in lane order within each distance, then raises activetargetsnow
-    /// random picks every round. When no distance or lane is on, the list is empty and
-    /// Random.Range(0, 0) returns 0, so indexing the list throws on the first pick.
+    /// random picks every round. When no distance or lane is on, the list is empty and no round
+    /// runs.
     /// </summary>
     IEnumerator activatetargets()
     {
@@ -1065,7 +1067,7 @@ public class Target_Hit_handler : MonoBehaviour
         }
 
 
-       while (loophold == 1)
+       while (loophold == 1 && activetargets.Count > 0)
        {
             float i = activetargetsnow;
             while (i > 0)
@@ -1107,7 +1109,7 @@ public class Target_Hit_handler : MonoBehaviour
     {
         loophold = 1;
 
-        StartCoroutine(activatetargets());
+        StartCoroutine("activatetargets");
         // The pointer is hidden only when no other holder keeps the lock raised, meaning the count
         // is below 2 before this release.
         if (AT_load.ins.lplock < 2) { lpointer.active = false; }

@@ -96,6 +96,12 @@ public class LongRangeTests : EngineTest
         int raisedBySessionEnd = raised;
         Engine.Run(1f);
         Assert.Equal(raisedBySessionEnd, raised);
+
+        // A session begun right after raises only its own round of three.
+        handler.cbuttonex();
+        handler.begin_targets();
+        Engine.Run(3.9f);
+        Assert.Equal(raisedBySessionEnd + 3, raised);
     }
 
     [Fact]
