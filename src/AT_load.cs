@@ -48,8 +48,9 @@ public class AT_load : MonoBehaviour
 
 	void Awake()
 	{
-		// Set in Awake so other scripts can reach ins from their Start; a later instance
-		// overwrites it.
+		// Set in Awake so other scripts can reach ins from their Start. A loader that a scene
+		// loaded again brings removes itself, so the kept one and its bundles stay in use.
+		if (ins) { Destroy (this); return; }
 		DontDestroyOnLoad (this);
 		ins = this;
 	}

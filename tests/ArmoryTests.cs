@@ -72,6 +72,23 @@ public class ArmoryTests : EngineTest
     }
 
     [Fact]
+    public void ALoaderThatASceneBringsAgainLeavesTheKeptOneServing()
+    {
+        AT_load kept = Loader();
+        Engine.Run(3.1f);
+        UnityEngine.SceneManagement.SceneManager.LoadScene(1);
+        Engine.Step();
+        Loader(false);
+        PlayerPrefs.SetInt("rangelanetarget", 1);
+        var armory = Make<Armory_Control>();
+        Engine.Run(3.1f);
+        Assert.Same(kept, AT_load.ins);
+        armory.MG1_Gun_spawn();
+        Engine.Step();
+        Assert.Single(All("WPN_M16(Clone)"));
+    }
+
+    [Fact]
     public void MenusSwitchPanels()
     {
         var armory = Make<Armory_Control>();

@@ -160,13 +160,15 @@ public class SmallJobTests : EngineTest
     {
         Host.WriteDeviceFile("/handguns.", "prefab AMT_Automag_V Gun_register\n");
         Make<AT_load>().prewarm = true;
-        var global = Host.Make("Global Loader").AddComponent<Global_Loader>();
         var spawner = Make<test_assetb>();
         spawner.gspawn.transform.position = new Vector3(1, 1, 1);
         Engine.Step();
         Engine.Step();
-        Assert.NotNull(global.results);
         Assert.Equal(new Vector3(1, 1, 1), GameObject.Find("AMT_Automag_V(Clone)").transform.position);
+        Assert.Empty(AssetBundle.GetAllLoadedAssetBundles());
+        var global = Host.Make("Global Loader").AddComponent<Global_Loader>();
+        Engine.Step();
+        Assert.NotNull(global.results);
         Assert.Single(AssetBundle.GetAllLoadedAssetBundles());
         Host.Make("Cleanup").AddComponent<acleanup>();
         Engine.Step();

@@ -40,6 +40,7 @@ namespace UnityEngine
         {
             var request = new AssetBundleCreateRequest { isDone = true, progress = 1 };
             if (!File.Exists(path)) { Debug.LogError("Unable to open archive file: " + path); return request; }
+            if (loaded.Exists(b => b.name == Path.GetFileName(path))) { Debug.LogError("The AssetBundle '" + path + "' can't be loaded because another AssetBundle with the same files is already loaded."); return request; }
             var bundle = new AssetBundle { name = Path.GetFileName(path) };
             foreach (var line in File.ReadAllLines(path))
             {

@@ -28,9 +28,14 @@ namespace UnityEngine
         internal static long Ticks(float seconds) { return (long)Math.Round(seconds * (double)TicksPerSecond); }
         internal static float Seconds(long ticks) { return (float)(ticks / (double)TicksPerSecond); }
 
-        /// <summary>Clears every object, coroutine, setting and device state, as a new run would.</summary>
+        /// <summary>
+        /// Clears every object, coroutine, setting and device state, as a new run would; an object a
+        /// static field still holds reads as destroyed.
+        /// </summary>
         public static void Reset()
         {
+            foreach (var go in objects) go.destroyed = true;
+            foreach (var c in live) c.destroyed = true;
             objects.Clear(); live.Clear(); coroutines.Clear(); invokes.Clear(); destroys.Clear(); endOfFrame.Clear();
             now = 0; frame = 0; Time.deltaTime = 0;
             PlayerPrefs.DeleteAll();
