@@ -30,7 +30,7 @@ public class TargetMenuTests : EngineTest
         handler.MenuObject = MenuTemplate("Target Menu");
         handler.targetholder2 = Paper("Lane 2 Paper");
         handler.menuPos2.position = new Vector3(2, 1, 1);
-        handler.cust1_url = Host.Write(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "custom-target.png"), Png);
+        handler.cust1_url = "file://" + Host.Write(System.IO.Path.Combine(System.IO.Path.GetTempPath(), "custom-target.png"), Png);
         PlayerPrefs.SetInt("rangelanetarget", 2);
         Engine.Step();
 

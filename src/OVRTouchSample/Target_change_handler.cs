@@ -58,9 +58,9 @@ namespace OVRTouchSample
         }
 
         /// <summary>
-        /// Absolute file path read through WWW by gocusttarget1.
+        /// File URL of an absolute path, read through WWW by gocusttarget1.
         /// </summary>
-        public string cust1_url = "C:\\ctargets\\cus_target1.jpg";
+        public string cust1_url = "file:///C:\\ctargets\\cus_target1.jpg";
 
         /// <summary>
         /// Runs fetch_target as a coroutine on AT_load.ins, so it lives on that object.

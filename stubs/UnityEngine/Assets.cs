@@ -90,12 +90,13 @@ namespace UnityEngine
         public static bool ClearCache() { return true; }
     }
 
-    /// <summary>Reads file:// URLs and plain paths at once; a missing file ends with an error.</summary>
+    /// <summary>Reads file:// URLs at once; a URL with no scheme or a missing file ends with an error.</summary>
     public class WWW
     {
         readonly byte[] data;
         public WWW(string url)
         {
+            if (!url.Contains("://")) { error = "Malformed URL: " + url; return; }
             string path = url.StartsWith("file://") ? url.Substring("file://".Length) : url;
             try { data = File.ReadAllBytes(path); }
             catch (Exception e) { error = e.Message; }
