@@ -853,7 +853,6 @@ public class Target_Hit_handler : MonoBehaviour
         // Ends the pop-up loop, also one still waiting out a round, so it cannot run on into the
         // next session. Then sends Power 2 to every target in the list, even those not currently
         // raised.
-        loophold = 0;
         StopCoroutine("activatetargets");
         foreach (var g in activetargets)
         {
@@ -1083,9 +1082,8 @@ public class Target_Hit_handler : MonoBehaviour
                 targ.BroadcastMessage("Settime", targettime);
 
                 // Spaces out the targets rising within a round. For example 2 targets take 0.4
-                // seconds before the round wait begins. A clock that ended meanwhile ends the round.
+                // seconds before the round wait begins.
                 yield return new WaitForSeconds(0.2f);
-                if (loophold == 0) { break; }
 
                 targ.BroadcastMessage("Power", 1);
 
@@ -1102,12 +1100,11 @@ public class Target_Hit_handler : MonoBehaviour
     }
 
     /// <summary>
-    /// Both coroutines start together. The pop-up loop runs until the timer's end switches it off
+    /// Both coroutines start together. The pop-up loop runs until the timer's end stops it
     /// and sends Power 2 to the targets.
     /// </summary>
     public void begin_targets()
     {
-        loophold = 1;
 
         StartCoroutine("activatetargets");
         // The pointer is hidden only when no other holder keeps the lock raised, meaning the count
