@@ -59,10 +59,10 @@ public class ReadJson : MonoBehaviour
 
     private void inputTheValuesToLevels()
     {
-        for (int i = 0; i < MenuController.ins.menuItemList.Count; i++)
+        for (int i = 0; i < MenuController.ins.menuItemList.Count && i < itemData["enemyPlayers"].Count; i++)
         {
-            // Index i must exist in enemyPlayers; the items and the file were matched in length
-            // just above.
+            // The item left when the file has no levels, or items past a short enemyPlayers list,
+            // keep their values.
             MenuController.ins.menuItemList[i].transform.Find("Enemy").Find("Enemy").Find("Enemy Text ").GetComponent<UnityEngine.UI.Text>().text = itemData["enemyPlayers"][i].ToString();
         }
     }
