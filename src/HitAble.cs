@@ -40,20 +40,20 @@ public class HitAble : MonoBehaviour
         }
     }
 
-    public void breakeTheJoint(GameObject dempPlate)
+    public void breakeTheJoint(GameObject demoPlate)
     {
         gameObject.SetActive(false);
         rgbd.mass = 0;
         // The copy spawns at this plate's pose under the template's parent. It is activated
         // explicitly, whatever the template's own state.
-        GameObject demppP = Instantiate(dempPlate, transform.position, transform.rotation, dempPlate.transform.parent).gameObject;
-        demppP.SetActive(true);
-        Rigidbody plateBody = demppP.GetComponent<Rigidbody>();
+        GameObject plateCopy = Instantiate(demoPlate, transform.position, transform.rotation, demoPlate.transform.parent);
+        plateCopy.SetActive(true);
+        Rigidbody plateBody = plateCopy.GetComponent<Rigidbody>();
         // For example, forceApplied 1 gives an impulse of (0, -1, 2): down by forceApplied and
         // forward by twice that.
         plateBody.AddForce(-Vector3.up * forceApplied + Vector3.forward * forceApplied * 2f, ForceMode.Impulse);
         // The integer overload returns -3 to 2 on each axis.
         plateBody.AddTorque(new Vector3(Random.Range(-3,3),Random.Range(-3,3),Random.Range(-3,3)), ForceMode.Impulse);
-        Destroy(demppP,5f);
+        Destroy(plateCopy,5f);
     }
 }

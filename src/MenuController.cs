@@ -118,29 +118,28 @@ public class MenuController : MonoBehaviour
         // The new item is placed at the Bottom anchor of the current last item, so items stack in
         // list order.
         bottom = menuItemList[menuItemList.Count - 1].transform.Find("Bottom").gameObject;
-        GameObject gameObject;
+        GameObject menuItem;
 
         Scene scene = SceneManager.GetActiveScene();
         if (scene.name == "Example_Scene 1q" || scene.name == "Example_Scene_Day Q")
         {
-            gameObject = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 180, 0));
+            menuItem = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 180, 0));
         }
         else if (scene.name == "Saloon_demoScene Q")
         {
-            gameObject = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 132, 0));
+            menuItem = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 132, 0));
         }
         else
         {
-            gameObject = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 90, 0));
+            menuItem = Instantiate(menuItemPrefab, Vector3.zero, Quaternion.Euler(0, 90, 0));
         }
-        gameObject.transform.SetParent(menuItemParent);
-        gameObject.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
-        gameObject.transform.position = bottom.transform.position;
+        menuItem.transform.SetParent(menuItemParent);
+        menuItem.transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
+        menuItem.transform.position = bottom.transform.position;
         // Shown level number is the 1-based position the item will take in the list.
-        gameObject.transform.Find("Level").transform.Find("Number").GetComponent<Text>().text = (menuItemList.Count + 1).ToString();
-        menuItemList.Add(gameObject);
-        OnMinusDestroy a = gameObject.GetComponent<OnMinusDestroy>();
-        a.index = i = i + 1;
+        menuItem.transform.Find("Level").transform.Find("Number").GetComponent<Text>().text = (menuItemList.Count + 1).ToString();
+        menuItemList.Add(menuItem);
+        menuItem.GetComponent<OnMinusDestroy>().index = i = i + 1;
     }
 
     //for Scroll view (mainting scrollveiw level)

@@ -86,7 +86,7 @@ public class Model1_Release : MonoBehaviour
             currentlyOccupiedTrans.Remove(trans);
             // Each plate tips to X -10 and keeps Y and Z. It takes 0.33 s, after a start delay of
             // up to 0.2 s.
-            StartCoroutine(_rotatePlayer(trans, curve, new Vector3(-10, trans.transform.eulerAngles.y, trans.transform.eulerAngles.z), 0.33f, Random.Range(0f, 0.2f)));
+            StartCoroutine(_rotatePlate(trans, curve, new Vector3(-10, trans.eulerAngles.y, trans.eulerAngles.z), 0.33f, Random.Range(0f, 0.2f)));
         }
 
         currentlyOccupiedTrans.Clear();
@@ -95,7 +95,7 @@ public class Model1_Release : MonoBehaviour
         collider.enabled = true;
     }
 
-    IEnumerator _rotatePlayer(Transform trans, AnimationCurve ac, Vector3 targetPos, float effectTime, float delay)
+    IEnumerator _rotatePlate(Transform trans, AnimationCurve ac, Vector3 targetAngles, float effectTime, float delay)
     {
         Rigidbody rgbd = trans.GetComponent<Rigidbody>();
         // Kinematic so physics does not move the plate during the tween. It is restored at the
@@ -104,14 +104,14 @@ public class Model1_Release : MonoBehaviour
         yield return new WaitForSeconds(delay);
 
         float timer = 0f;
-        Vector3 pos = trans.transform.eulerAngles; 
+        Vector3 startAngles = trans.eulerAngles;
         while(timer <= effectTime)
         {
             try
             {
                 // The fraction runs from 0 to 1. For example, a timer of 0.165 s out of 0.33 s
                 // evaluates the curve at 0.5.
-                trans.transform.eulerAngles = Vector3.Lerp(pos, targetPos, curve.Evaluate(timer / effectTime));
+                trans.eulerAngles = Vector3.Lerp(startAngles, targetAngles, curve.Evaluate(timer / effectTime));
             }
             catch
             {
@@ -122,7 +122,7 @@ public class Model1_Release : MonoBehaviour
             yield return null;
         }
         // Snaps to the exact target, since the last frame can stop short of it.
-        trans.transform.eulerAngles = targetPos;
+        trans.eulerAngles = targetAngles;
         rgbd.isKinematic = false;
     }
 

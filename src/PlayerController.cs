@@ -8,8 +8,8 @@ public class PlayerController : MonoBehaviour
     public Text textPoints;
     //end HUD 
 
-    // Player Damage
-    private float damage = 100;
+    // Player health
+    private float health = 100;
     // The points collected in level.
     //
     float Lifep = 100f;
@@ -36,28 +36,28 @@ public class PlayerController : MonoBehaviour
         leveled = 0;
 
         // Health starts from the saved pmh value, not the field default of 100.
-        damage = PlayerPrefs.GetInt("pmh");
+        health = PlayerPrefs.GetInt("pmh");
 
         //setting hud - damage and points
-        textDamage.text = "LIFE: " + damage.ToString();
+        textDamage.text = "LIFE: " + health.ToString();
         textPoints.text = "SCORE: " + points.ToString();
     }
 
     // reset resets the pmh to zero hence this method was introduced.
     public void sethealth()
     {
-        damage = PlayerPrefs.GetInt("pmh");
+        health = PlayerPrefs.GetInt("pmh");
     }
 
 
     //Used for damage
     public void Damage(float intake)
     {
-        damage -= intake;
-        textDamage.text = "HEALTH: " + damage.ToString();
+        health -= intake;
+        textDamage.text = "HEALTH: " + health.ToString();
 
         // player death
-        if (damage < 1)
+        if (health < 1)
         {
             death.Invoke();
             Rt_targets = GameObject.FindGameObjectsWithTag("RT_active");
@@ -108,7 +108,7 @@ public class PlayerController : MonoBehaviour
         PlayerPrefs.SetInt("rt_Headshots", headshots);
         PlayerPrefs.SetInt("rt_Bholes", bholestotal);
         // Health is truncated to an int when saved, e.g. 42.7 becomes 42.
-        PlayerPrefs.SetInt("rt_health", (int)damage);
+        PlayerPrefs.SetInt("rt_health", (int)health);
         PlayerPrefs.SetInt("rt_levelc", leveled);
         }
 }

@@ -30,7 +30,7 @@ AssetBundle.LoadFromFileAsync("/sdcard/Android/obb/handguns.com.FenleNix.Rangeda
  AssetBundle myLoadedAssetBundle = bundleLoadRequest.assetBundle;
         var assetLoadRequest = myLoadedAssetBundle.LoadAssetAsync("AMT_Automag_V", typeof(GameObject));
         yield return assetLoadRequest;
-        var attachment = (Instantiate(assetLoadRequest.asset as GameObject, gspawn.transform.position, gspawn.transform.rotation));
+        Instantiate(assetLoadRequest.asset as GameObject, gspawn.transform.position, gspawn.transform.rotation);
 
         // Unload(false) releases the bundle but keeps the spawned gun and the assets it uses.
         myLoadedAssetBundle.Unload(false);
