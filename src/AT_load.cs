@@ -102,9 +102,9 @@ public class AT_load : MonoBehaviour
 		// Keeps at most two guns and destroys the oldest first; a third gun removes the first.
 		if (Guns_list.Count > 2)
 		{
-			GameObject D_go = Guns_list [0];
+			GameObject oldest = Guns_list [0];
 			Guns_list.RemoveAt (0);
-			Destroy (D_go);
+			Destroy (oldest);
 		}
 	}
 
@@ -114,9 +114,9 @@ public class AT_load : MonoBehaviour
 		// Keeps at most three magazines, oldest destroyed first.
 		if (Mags_list.Count > 3)
 		{
-			GameObject D_go = Mags_list [0];
+			GameObject oldest = Mags_list [0];
 			Mags_list.RemoveAt (0);
-			Destroy (D_go);
+			Destroy (oldest);
 		}
 	}
 
@@ -126,9 +126,9 @@ public class AT_load : MonoBehaviour
 		// Only one scope is kept, so each new scope destroys the previous one.
 		if (Scopes_list.Count > 1)
 		{
-			GameObject D_go = Scopes_list [0];
+			GameObject oldest = Scopes_list [0];
 			Scopes_list.RemoveAt (0);
-			Destroy (D_go);
+			Destroy (oldest);
 		}
 	}
 

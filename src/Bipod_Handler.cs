@@ -6,8 +6,8 @@ using UnityEngine;
 /// </summary>
 public class Bipod_Handler : MonoBehaviour
 {
-    int i;
-    int z;
+    int bipod1State;
+    int bipod2State;
     // Use this for initialization
     void Start ()
     {
@@ -17,14 +17,14 @@ public class Bipod_Handler : MonoBehaviour
     /// </summary>
     public void bstatus()
     {
-            switch (i)
+            switch (bipod1State)
             {
                 case 0:
-                    i = 1;
+                    bipod1State = 1;
                     PlayerPrefs.SetInt("bipodstatus", 1);
                     break;
                 case 1:
-                    i = 0;
+                    bipod1State = 0;
                     PlayerPrefs.SetInt("bipodstatus", 2);
                     break;
             }
@@ -35,14 +35,14 @@ public class Bipod_Handler : MonoBehaviour
     /// </summary>
     public void bstatus2 ()
     {
-            switch (z)
+            switch (bipod2State)
             {
                 case 0:
-                    z = 1;
+                    bipod2State = 1;
                     PlayerPrefs.SetInt("bipodstatus", 3);
                     break;
                 case 1:
-                    z = 0;
+                    bipod2State = 0;
                     PlayerPrefs.SetInt("bipodstatus", 4);
                     break;
             }

@@ -7,7 +7,7 @@ public class Bipod_checker : MonoBehaviour
 {
     public GameObject bipod1;
     public GameObject bipod2;
-    int y;
+    int status;
 
     // Use this for initialization
     void Start ()
@@ -20,8 +20,8 @@ public class Bipod_checker : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        y = PlayerPrefs.GetInt("bipodstatus");
-        switch (y)
+        status = PlayerPrefs.GetInt("bipodstatus");
+        switch (status)
         {
            
             case 2:

@@ -19,9 +19,9 @@ public class Custom_target : MonoBehaviour
         fileData = System.IO.File.ReadAllBytes("C:/Range_Day_Targets/ct1.jpg");
         // The 1x1 size is a placeholder; LoadImage resizes the texture to the image's own
         // dimensions.
-        Texture2D gi = new Texture2D(1, 1);
-        gi.LoadImage(fileData);
-        this.cu1.mainTexture = gi;
+        Texture2D image = new Texture2D(1, 1);
+        image.LoadImage(fileData);
+        this.cu1.mainTexture = image;
     }
     void Update()
     {

@@ -49,25 +49,25 @@ public partial class EnemySpawner : MonoBehaviour
         // To clear targets from previous selection
         sampleTragetList.Clear();
         //Get saved values to spawn choosed targets
-        int a1, a2, a3, a4, a5, a6, a7;
-        a1 = PlayerPrefs.GetInt("rt_select_1");
-        a2 = PlayerPrefs.GetInt("rt_select_2");
-        a3 = PlayerPrefs.GetInt("rt_select_3");
-        a4 = PlayerPrefs.GetInt("rt_select_4");
-        a5 = PlayerPrefs.GetInt("rt_select_5");
-        a6 = PlayerPrefs.GetInt("rt_select_6");
-        a7 = PlayerPrefs.GetInt("rt_select_7");
+        int select1, select2, select3, select4, select5, select6, select7;
+        select1 = PlayerPrefs.GetInt("rt_select_1");
+        select2 = PlayerPrefs.GetInt("rt_select_2");
+        select3 = PlayerPrefs.GetInt("rt_select_3");
+        select4 = PlayerPrefs.GetInt("rt_select_4");
+        select5 = PlayerPrefs.GetInt("rt_select_5");
+        select6 = PlayerPrefs.GetInt("rt_select_6");
+        select7 = PlayerPrefs.GetInt("rt_select_7");
         //Get value to select rear target
         rtstatus = PlayerPrefs.GetInt("rt_enabled");
 
         //Check fot Enemy Selection and add them to the list
-        if (a1 == 1) { sampleTragetList.Add(tselect1); }
-        if (a2 == 1) { sampleTragetList.Add(tselect2); }
-        if (a3 == 1) { sampleTragetList.Add(tselect3); }
-        if (a4 == 1) { sampleTragetList.Add(tselect4); }
-        if (a5 == 1) { sampleTragetList.Add(tselect5); }
-        if (a6 == 1) { sampleTragetList.Add(tselect6); }
-        if (a7 == 1) { sampleTragetList.Add(tselect7); }
+        if (select1 == 1) { sampleTragetList.Add(tselect1); }
+        if (select2 == 1) { sampleTragetList.Add(tselect2); }
+        if (select3 == 1) { sampleTragetList.Add(tselect3); }
+        if (select4 == 1) { sampleTragetList.Add(tselect4); }
+        if (select5 == 1) { sampleTragetList.Add(tselect5); }
+        if (select6 == 1) { sampleTragetList.Add(tselect6); }
+        if (select7 == 1) { sampleTragetList.Add(tselect7); }
     }
 
     /// <summary>

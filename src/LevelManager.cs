@@ -87,11 +87,11 @@ public partial class LevelManager : MonoBehaviour
     // adds a level with the given number of enemies to the list of levels
     public void levelListner(int numbeOfEnemys)
     {
-        levelSystem a = new levelSystem();
-        a.numberOfEnemy = numbeOfEnemys;
+        levelSystem level = new levelSystem();
+        level.numberOfEnemy = numbeOfEnemys;
         // Level numbers are 1-based and follow insertion order.
-        a.levelNumber = levels.Count + 1;
-        levels.Add(a);
+        level.levelNumber = levels.Count + 1;
+        levels.Add(level);
         
     }
     //set up the inital values of which our cycle starts off

@@ -27,12 +27,12 @@ public class ReadJson : MonoBehaviour
 
     private void makeLevelsEqual()
     {
-        int p1 = itemData["levelNum"].Count;
-        int p2 = MenuController.ins.menuItemList.Count;
+        int fileLevels = itemData["levelNum"].Count;
+        int menuLevels = MenuController.ins.menuItemList.Count;
 
         // Positive difference adds menu items, negative removes them from the end, until the menu
         // matches the file's level count.
-        int dlength = p1 - p2;
+        int dlength = fileLevels - menuLevels;
 
         if (dlength > 0)
         {

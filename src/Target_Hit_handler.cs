@@ -821,18 +821,17 @@ public class Target_Hit_handler : MonoBehaviour
     /// </summary>
     IEnumerator atimer (float thetime)
     {
-        float a = thetime;
 
 
-        while(a > 0) 
+        while(thetime > 0) 
         {
 
-            int minutes = Mathf.FloorToInt(a / 60F);
-            int seconds = Mathf.FloorToInt(a % 60F);
+            int minutes = Mathf.FloorToInt(thetime / 60F);
+            int seconds = Mathf.FloorToInt(thetime % 60F);
 
             // For the last ten ticks, values 10 down to 1, the display switches to the red text
             // and a beep plays each second.
-            if (a < 11)
+            if (thetime < 11)
             {
                 beepwarn.Play();
                 timeremain_red.gameObject.SetActive(true);
@@ -844,7 +843,7 @@ public class Target_Hit_handler : MonoBehaviour
             timeremain.text = minutes.ToString("00") + ":" + seconds.ToString("00");
 
             yield return new WaitForSeconds(1.0f);
-            a -= 1;
+            thetime -= 1;
         }
 
         // The loop stops before zero is drawn, so the final reading is set here by hand.
@@ -1072,11 +1071,11 @@ public class Target_Hit_handler : MonoBehaviour
             while (i > 0)
             {
 
-                // The integer Range excludes its upper bound, so s is always a valid index. The
+                // The integer Range excludes its upper bound, so pick is always a valid index. The
                 // same target can be drawn twice in one round.
-                int s = UnityEngine.Random.Range(0, activetargets.Count);
+                int pick = UnityEngine.Random.Range(0, activetargets.Count);
 
-                GameObject targ = activetargets[s];
+                GameObject targ = activetargets[pick];
                 // The exposure time must reach the target before Power 1, because Power starts its
                 // timer with whatever delay the target holds at that moment.
                 targ.BroadcastMessage("Settime", targettime);
