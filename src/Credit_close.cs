@@ -22,9 +22,6 @@ public class Credit_close : MonoBehaviour {
 
         while (!ao.isDone) {
 
-            // Rescales 0 to 0.9 into 0 to 1; progress 0.45 gives 0.5.
-            float progress = Mathf.Clamp01(ao.progress / .9f);
-
             // When the load is finished, activate the scene
             if(ao.progress == 0.9f) 
             {

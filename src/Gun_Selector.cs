@@ -134,9 +134,6 @@ public class Gun_Selector : MonoBehaviour
         ao.allowSceneActivation = false;
         while (!ao.isDone)
         {
-            // progress rescales the 0 to 0.9 load range to 0 to 1, e.g. 0.45 gives 0.5; it is
-            // computed but never read.
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
             if (ao.progress == 0.9f)
             {
                 ao.allowSceneActivation = true;

@@ -10,19 +10,19 @@ public class SetEnemy : MonoBehaviour
     public void onPressPlus()
     {
         // Parse throws if the label does not hold a plain integer.
-        number = System.Int32.Parse(numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text);
+        number = System.Int32.Parse(numberOfEnemies.text);
         number = number + 1;
-        numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text = number.ToString();
+        numberOfEnemies.text = number.ToString();
     }
 
     public void onPressMinus()
     {
-        number = System.Int32.Parse(numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text);
+        number = System.Int32.Parse(numberOfEnemies.text);
         // The count never drops below zero.
         if (number > 0)
         {
             number = number - 1;
-            numberOfEnemies.GetComponent<UnityEngine.UI.Text>().text = number.ToString();
+            numberOfEnemies.text = number.ToString();
         }
     }
 

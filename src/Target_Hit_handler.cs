@@ -1114,9 +1114,7 @@ public class Target_Hit_handler : MonoBehaviour
         mmenu.active = false;
 
         // Converts minutes to seconds, for example 3 becomes 180 for atimer.
-        float t = rtime * 60;
-
-        StartCoroutine(atimer(t));
+        StartCoroutine(atimer(rtime * 60));
     }
 
     void Start()

@@ -247,9 +247,6 @@ public class Tutorial_Manager : MonoBehaviour
  
         while (! ao.isDone)
         { 
-            // [0, 0.9] > [0, 1]
-            float progress = Mathf.Clamp01(ao.progress / 0.9f);
- 
             if (ao.progress == 0.9f)
             {
                 ao.allowSceneActivation = true;
